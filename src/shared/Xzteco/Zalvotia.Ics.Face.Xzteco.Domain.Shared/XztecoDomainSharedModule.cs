@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Ics.Face.Xzteco;
+
+public class XztecoDomainSharedModule : AbpModule
+{
+
+}
