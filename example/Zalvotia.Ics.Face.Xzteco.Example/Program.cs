@@ -12,6 +12,7 @@ using Zalvotia.Ics.Face.Xzteco.Files;
 using Zalvotia.Ics.Face.Xzteco.Records;
 
 using var app = AbpApplicationFactory.Create<XztecoExampleModule>();
+app.Initialize();
 
 var now = DateTime.Now;
 var recordId = Guid.NewGuid();

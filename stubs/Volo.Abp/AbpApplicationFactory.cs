@@ -11,7 +11,7 @@ public static class AbpApplicationFactory
 {
     /// <summary>
     /// Loads the startup module and, before each module, the modules it depends on, each once;
-    /// calls their ConfigureServices in that order and builds the service provider.
+    /// calls their ConfigureServices in that order; Initialize then builds the service provider.
     /// </summary>
     public static AbpApplication Create<TStartupModule>()
         where TStartupModule : AbpModule
@@ -25,7 +25,7 @@ public static class AbpApplicationFactory
             ((AbpModule)Activator.CreateInstance(moduleType)).ConfigureServices(context);
         }
 
-        return new AbpApplication(context.Services.BuildServiceProvider());
+        return new AbpApplication(context.Services);
     }
 
     private static void AddModule(Type moduleType, List<Type> moduleTypes)
@@ -49,15 +49,22 @@ public static class AbpApplicationFactory
 
 public sealed class AbpApplication : IDisposable
 {
-    public ServiceProvider ServiceProvider { get; }
+    private readonly IServiceCollection _services;
 
-    public AbpApplication(ServiceProvider serviceProvider)
+    public ServiceProvider ServiceProvider { get; private set; }
+
+    public AbpApplication(IServiceCollection services)
     {
-        ServiceProvider = serviceProvider;
+        _services = services;
+    }
+
+    public void Initialize()
+    {
+        ServiceProvider = _services.BuildServiceProvider();
     }
 
     public void Dispose()
     {
-        ServiceProvider.Dispose();
+        ServiceProvider?.Dispose();
     }
 }

@@ -28,6 +28,7 @@ public class XztecoRepositoryTests : IDisposable
 
     public XztecoRepositoryTests()
     {
+        _app.Initialize();
         _writeScope = _app.ServiceProvider.CreateScope();
         _readScope = _app.ServiceProvider.CreateScope();
         Writer<XztecoDbContext>().Database.EnsureCreated();
